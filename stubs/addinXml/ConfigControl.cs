@@ -6,13 +6,13 @@ namespace addinXml
 {
 	public class ConfigControl : UserControl
 	{
-		readonly TextBox textBoxFile = new TextBox { Name = "textBoxFile", Left = 100, Top = 8, Width = 260, Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right };
+		readonly TextBox textBoxFile = new TextBox { Name = "textBoxFile", Left = 120, Top = 8, Width = 240, Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right };
 
 		public ConfigControl()
 		{
 			Height = 40;
 			Width = 370;
-			Controls.Add(new Label { Text = "Data file:", Left = 8, Top = 11, Width = 90 });
+			Controls.Add(new Label { Text = "Data file:", Left = 8, Top = 11, AutoSize = true });
 			Controls.Add(textBoxFile);
 		}
 
