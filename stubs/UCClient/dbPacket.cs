@@ -9,18 +9,18 @@ namespace UCClient
 {
 	public class dbPacket
 	{
-		public XmlElement Element { get; private set; }
+		XmlElement element;
 
 		public dbPacket() : this("packet") { }
 
 		public dbPacket(string name)
 		{
-			Element = new XmlDocument().CreateElement(name);
+			element = new XmlDocument().CreateElement(name);
 		}
 
 		public dbPacket(string name, string value) : this(name)
 		{
-			Element.InnerText = value;
+			element.InnerText = value;
 		}
 
 		/// <summary>
@@ -29,12 +29,12 @@ namespace UCClient
 		public dbPacket(XmlElement element) : this()
 		{
 			if (element != null)
-				Element = element;
+				this.element = element;
 		}
 
 		IEnumerable<XmlElement> Children
 		{
-			get { return Element.ChildNodes.OfType<XmlElement>(); }
+			get { return element.ChildNodes.OfType<XmlElement>(); }
 		}
 
 		static bool IsSubPacket(XmlElement e)
@@ -51,7 +51,7 @@ namespace UCClient
 			{
 				XmlElement e = Children.FirstOrDefault(c => c.Name == name);
 				if (e == null)
-					e = (XmlElement)Element.AppendChild(Element.OwnerDocument.CreateElement(name));
+					e = (XmlElement)element.AppendChild(element.OwnerDocument.CreateElement(name));
 				e.InnerText = value ?? "";
 			}
 		}
@@ -70,7 +70,7 @@ namespace UCClient
 
 		public string OuterXml
 		{
-			get { return Element.OuterXml; }
+			get { return element.OuterXml; }
 		}
 
 		public List<dbPacket> SubPackets
@@ -92,9 +92,9 @@ namespace UCClient
 			XmlElement e = Children.FirstOrDefault(c => c.Name == name);
 			if (e == null)
 			{
-				e = Element.OwnerDocument.CreateElement(name);
+				e = element.OwnerDocument.CreateElement(name);
 				if (create)
-					Element.AppendChild(e);
+					element.AppendChild(e);
 			}
 			return new dbPacket(e);
 		}
@@ -104,7 +104,7 @@ namespace UCClient
 		/// </summary>
 		public dbPacket AddSubPacket(dbPacket packet)
 		{
-			return new dbPacket((XmlElement)Element.AppendChild(Element.OwnerDocument.ImportNode(packet.Element, true)));
+			return new dbPacket((XmlElement)element.AppendChild(element.OwnerDocument.ImportNode(packet.element, true)));
 		}
 
 		/// <summary>

@@ -194,15 +194,15 @@ namespace addinXml
 			return new dbResult(true, new dbPacket(contact));
 		}
 
-		public dbResult DoAction(string action, string id, dbPacket data)
+		public dbResult DoAction(string action, string id, dbPacket packet)
 		{
 			switch (action.ToUpperInvariant())
 			{
 				case "SHOWCONTACT":
-					return GetContactData("contact", id, data);
+					return GetContactData("contact", id, packet);
 				case "CREATEPHONEACTIVITY":
 					{
-						dbResult r = GetContactData("contact", id, data);
+						dbResult r = GetContactData("contact", id, packet);
 						if (r.Success)
 						{
 							dbPacket activity = new dbPacket("Activity");
@@ -216,17 +216,16 @@ namespace addinXml
 				case "CREATEAPPOINTMENT":
 					{
 						DateTime date;
-						if (this.data == null)
+						if (data == null)
 							return Fail("Not loaded");
-						if (!DateTime.TryParse((string)data["Date", ""], out date))
-							return Fail("Not a date: " + data["Date", ""]);
-						XmlElement appointments = (XmlElement)this.data.SelectSingleNode("/Data/Appointments");
+						if (!DateTime.TryParse((string)packet["Date", ""], out date))
+							return Fail("Not a date: " + packet["Date", ""]);
+						XmlElement appointments = (XmlElement)data.SelectSingleNode("/Data/Appointments");
 						dbPacket a = new dbPacket("Appointment");
 						a["Id"] = (appointments.SelectNodes("Appointment/Id").Cast<XmlNode>().Select(n => int.Parse(n.InnerText)).DefaultIfEmpty(0).Max() + 1).ToString();
 						a["Date"] = date.ToString("s");
 						a["Subject"] = "Appointment";
-						appointments.AppendChild(this.data.ImportNode(a.Element, true));
-						return Ok(a, "Created appointment " + a["Id", ""]);
+						return Ok(new dbPacket(appointments).AddSubPacket(a), "Created appointment " + a["Id", ""]);
 					}
 				case "SHOWAPPOINTMENT":
 					{
@@ -243,7 +242,11 @@ namespace addinXml
 				return Fail("Not loaded");
 			dbPacket result = new dbPacket("Appointments");
 			foreach (XmlElement a in data.SelectNodes("/Data/Appointments/Appointment").Cast<XmlElement>()
-				.Where(a => DateTime.Parse(a["Date"].InnerText, CultureInfo.InvariantCulture) >= from && DateTime.Parse(a["Date"].InnerText, CultureInfo.InvariantCulture) <= to).Take(max))
+				.Where(a =>
+				{
+					DateTime date = DateTime.Parse(a["Date"].InnerText, CultureInfo.InvariantCulture);
+					return date >= from && date <= to;
+				}).Take(max))
 				result.AddSubPacket(new dbPacket(a));
 			return new dbResult(true, result);
 		}

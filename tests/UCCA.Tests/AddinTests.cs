@@ -199,11 +199,12 @@ namespace UCCA.Tests
 		{
 			using (FormHost h = new FormHost().Start().Loaded())
 			{
+				string when = DateTime.Now.AddMinutes(30).ToString("s");
 				h.Get<ComboBox>("comboBoxAction").Text = "CreateAppointment";
-				h.Type("textBoxContactId", DateTime.Now.AddMinutes(30).ToString("s"));
+				h.Type("textBoxContactId", when);
 				h.Click("buttonDoAction");
 				h.Click("buttonSpecial");
-				Assert.Equal(DateTime.Now.AddMinutes(30).ToString("s").Substring(0, 14), System.Xml.Linq.XElement.Parse(h.Events.Split('\n')[0]).Descendants("Date").Single().Value.Substring(0, 14));
+				Assert.StartsWith("<Appointments><Appointment><Id>2</Id><Date>" + when + "</Date>", h.Events);
 			}
 		}
 
