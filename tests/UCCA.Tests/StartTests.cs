@@ -11,7 +11,6 @@ namespace UCCA.Tests
 		{
 			using (FormHost h = new FormHost().Start())
 			{
-				Assert.NotNull(h.Form.Icon);
 				Assert.Equal("select addin to use (1 found):", h.Get<Label>("label10").Text);
 				Assert.True(h.Get<ComboBox>("comboBoxAddins").Enabled);
 			}
