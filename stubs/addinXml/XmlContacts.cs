@@ -67,8 +67,8 @@ namespace addinXml
 					translation.TranslateComponent(dialog);
 				if (dialog.ShowDialog() != DialogResult.OK)
 					return Fail("Configuration cancelled");
+				page.GetValues(config);
 			}
-			page.GetValues(config);
 			return Ok(config, "Configured");
 		}
 
