@@ -917,8 +917,7 @@ namespace UCCA
 			dbResult r = null;
 			r = idPlugin.Load();
 			logEvent(r.Packet.OuterXml);
-			// The who field is parsed as an integer here, so non-numeric text throws.
-			object o = idPlugin.GetType().GetMethod("findSQL").Invoke(idPlugin, new object[] { textBoxFindTel.Text, Convert.ToInt32(textBoxFindWho.Text) });
+			object o = idPlugin.GetType().GetMethod("findSQL").Invoke(idPlugin, new object[] { textBoxFindTel.Text, Convert.ToInt32(textBoxFindLimit.Text) });
 			r = o as dbResult;
 			logEvent(r.Packet.OuterXml);
 			SetErrorList();

@@ -230,7 +230,8 @@ namespace UCCA.Tests
 			using (FormHost h = new FormHost().Start().Loaded())
 			{
 				h.Type("textBoxFindTel", "0612345678");
-				h.Type("textBoxFindWho", "1");
+				h.Type("textBoxFindWho", "");
+				h.Type("textBoxFindLimit", "10");
 				Label tel = h.Get<Label>("label3");
 				typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
 					.Invoke(tel, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0) });
