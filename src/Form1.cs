@@ -59,6 +59,8 @@ namespace UCCA
 
 		private void buttonCacheStart_Click(object sender, EventArgs e)
 		{
+			if (idPlugin == null)
+				return;
 			logEvent("CacheStart: " + idPlugin.CacheStart("contact").Packet.OuterXml);
 			SetErrorList();
 			labelCacheCount.Text = "0";
@@ -68,6 +70,8 @@ namespace UCCA
 
 		private void buttonCacheStop_Click(object sender, EventArgs e)
 		{
+			if (idPlugin == null)
+				return;
 			logEvent(idPlugin.CacheStop().Packet.OuterXml);
 			SetErrorList();
 			timer1.Enabled = false;
@@ -139,6 +143,8 @@ namespace UCCA
 
 		private void buttonShowContact_Click(object sender, EventArgs e)
 		{
+			if (idPlugin == null)
+				return;
 			dbResult r;
 			// Action names match without regard to case. For CREATEAPPOINTMENT the value box is
 			// passed both as the id and as the packet's Date. Other actions get a null packet.
@@ -166,9 +172,11 @@ namespace UCCA
 		{
 			bool again = true;
 			// The timer is stopped while one record is fetched and restarted only if polling
-			// should go on. It stops for good on failure or on an "eof" subpacket. A null packet
-			// keeps it polling every 50 ms.
+			// should go on. It stops for good on failure, on an "eof" subpacket or when the instance
+			// is gone. A null packet keeps it polling every 50 ms.
 			timer1.Enabled = false;
+			if (idPlugin == null)
+				return;
 			UCClient.dbResult r = idPlugin.CacheRecord();
 
 			//output log
@@ -245,6 +253,8 @@ namespace UCCA
 		}
 		private void buttonGetContactData_Click(object sender, EventArgs e)
 		{
+			if (idPlugin == null)
+				return;
 			UCClient.dbResult r = (UCClient.dbResult)idPlugin.GetType().InvokeMember("GetContactData", BindingFlags.InvokeMethod, null, idPlugin, new object[] { "contact", textBoxContactId.Text, null });
 			logEvent(r.Packet.OuterXml);
 			SetErrorList();
@@ -458,6 +468,8 @@ namespace UCCA
 
 		private void buttonGetPicture_Click(object sender, EventArgs e)
 		{
+			if (idPlugin == null)
+				return;
 			pictureBoxPicture.Image = idPlugin.GetPicture("", textBoxContactId.Text);
 			if (pictureBoxPicture.Image == null)
 			{
@@ -468,6 +480,8 @@ namespace UCCA
 
 		private void buttonProp_Click(object sender, EventArgs e)
 		{
+			if (idPlugin == null)
+				return;
 			// The value box holds the property name.
 			object o = idPlugin.GetProperty(textBoxContactId.Text);
 			if (o == null)
@@ -507,6 +521,7 @@ namespace UCCA
 			{
 				logEvent("Destroying existing instance");
 				idPlugin = null;
+				cfg = null;
 			}
 			if (idPlugin == null)
 			{
@@ -829,8 +844,8 @@ namespace UCCA
 				// config/last is read back by getAddins, and config/class and config/config by
 				// buttonInit_Click. The config text is spliced in as markup, so it must be
 				// well-formed for LoadXml to succeed.
-				d.LoadXml(string.Format("<config><last>{3}</last><file>{0}</file><class>{1}</class><config>{2}</config></config>", textBoxAddin.Text,
-					comboBoxClass.Text, textBoxConfig.Text, comboBoxAddins.Text));
+				d.LoadXml(string.Format("<config><last>{3}</last><file>{0}</file><class>{1}</class><config>{2}</config></config>", System.Security.SecurityElement.Escape(textBoxAddin.Text),
+					comboBoxClass.Text, textBoxConfig.Text, System.Security.SecurityElement.Escape(comboBoxAddins.Text)));
 				Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "UCCA"));
 				d.Save(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "UCCA\\UCCA.config"));
 			}
@@ -841,6 +856,8 @@ namespace UCCA
 		private void buttonSpecial_Click(object sender, EventArgs e)
 		{
 			//ONLY FOR TESTING
+			if (idPlugin == null)
+				return;
 			IDeviceCalendar c = idPlugin as IDeviceCalendar;
 			if (c == null)
 			{

@@ -77,11 +77,13 @@ namespace addinXml
 			if ((string)config["File", ""] == "")
 				return Fail("The config names no data file");
 			this.config = config;
+			data = null;
 			return Ok(new dbPacket("Initialize", "OK"), "Initialized");
 		}
 
 		/// <summary>
-		/// Reads the data file once; a relative path resolves against the current directory.
+		/// Reads the data file once after each Initialize; a relative path resolves against the
+		/// current directory.
 		/// </summary>
 		public dbResult Load()
 		{
@@ -123,7 +125,8 @@ namespace addinXml
 
 		/// <summary>
 		/// Empty fields match all. Telephone numbers compare on their digits without leading
-		/// zeros, the longer ending with the shorter, so a country prefix still matches.
+		/// zeros, the longer ending with the shorter, so a country prefix still matches. A contact
+		/// without a number matches no number.
 		/// </summary>
 		public dbResult Search(string entity, dbPacket query)
 		{
@@ -138,7 +141,7 @@ namespace addinXml
 			IEnumerable<XmlElement> found = Contacts.Where(c =>
 				{
 					string ctel = Digits(c["Telephone"].InnerText);
-					return (tel == "" || ctel.EndsWith(tel) || tel.EndsWith(ctel))
+					return (tel == "" || ctel != "" && (ctel.EndsWith(tel) || tel.EndsWith(ctel)))
 						&& Matches(c, "Name", (string)query["Who", ""])
 						&& Matches(c, "City", (string)query["Where", ""])
 						&& Matches(c, "Company", (string)query["What", ""]);

@@ -89,7 +89,11 @@ namespace UCCA.Tests
 		{
 			using (FormHost h = new FormHost().Start().Loaded())
 			{
-				Assert.Contains("Loaded 5 contacts", h.Get<TextBox>("textBoxErrors").Text);
+				Assert.Contains("Loaded 6 contacts", h.Get<TextBox>("textBoxErrors").Text);
+				h.Type("textBoxConfig", "<config><File>other.xml</File></config>");
+				h.ClickAndAnswer("buttonConfigure", d => ((Button)d.AcceptButton).PerformClick());
+				h.Click("buttonLoad");
+				Assert.Matches("ERROR Cannot load .*other.xml", h.Get<TextBox>("textBoxErrors").Text);
 				h.Click("buttonUnload");
 				h.Type("textBoxConfig", "<config><File>missing.xml</File></config>");
 				h.Click("buttonCreate");
@@ -152,7 +156,7 @@ namespace UCCA.Tests
 			{
 				h.Click("buttonCacheStart");
 				FormHost.WaitFor(() => h.Events.StartsWith("<Cache><eof /></Cache>"));
-				Assert.Equal("5", h.Get<Label>("labelCacheCount").Text);
+				Assert.Equal("6", h.Get<Label>("labelCacheCount").Text);
 				h.Click("buttonCacheStop");
 				Assert.StartsWith("<CacheStop>OK</CacheStop>", h.Events);
 			}
@@ -244,7 +248,12 @@ namespace UCCA.Tests
 		{
 			using (FormHost h = new FormHost().Start().Loaded())
 			{
+				h.Click("buttonCacheStart");
 				h.Click("buttonUnload");
+				foreach (string button in new[] { "buttonCacheStart", "buttonCacheStop", "buttonDoAction", "buttonGetContactData", "buttonGetPicture", "buttonGetProperty", "buttonSpecial" })
+					h.Click(button);
+				System.Threading.Thread.Sleep(100);
+				Application.DoEvents();
 				Assert.StartsWith("<Unload>OK</Unload>", h.Events);
 				Assert.DoesNotContain("addinXml.XmlContacts", h.Form.Text);
 			}

@@ -45,10 +45,11 @@ namespace UCCA.Tests
 			{
 				string device = "<CRMXml><Name>Contacts file</Name><ShortName>addinXml.XmlContacts</ShortName><File>contacts.xml</File></CRMXml>";
 				Directory.CreateDirectory(Path.Combine(h.Home, ".config/GoConnect"));
-				File.WriteAllText(Path.Combine(h.Home, ".config/GoConnect/settings.xml"), "<User><Devices>" + device + "</Devices></User>");
+				File.WriteAllText(Path.Combine(h.Home, ".config/GoConnect/settings.xml"), "<User><Devices>" + device
+					+ "<CRMXml2><Name>Missing file</Name><ShortName>addinXml.XmlContacts</ShortName><File>missing.xml</File></CRMXml2></Devices></User>");
 				h.Start();
 				ComboBox configs = h.Get<ComboBox>("comboBoxClientConfig");
-				Assert.Equal(new object[] { "Contacts file (GoConnect)" }, configs.Items.Cast<object>());
+				Assert.Equal(new object[] { "Contacts file (GoConnect)", "Missing file (GoConnect)" }, configs.Items.Cast<object>());
 				configs.SelectedIndex = 0;
 				Assert.Equal(device, h.Get<TextBox>("textBoxConfig").Text);
 				Assert.Contains("Created instance of addinXml.XmlContacts", h.Events);
@@ -56,6 +57,9 @@ namespace UCCA.Tests
 				h.Type("textBoxFindWho", "jansen");
 				h.Click("buttonSearch");
 				Assert.Contains("Search done (1 results)", h.Events);
+				configs.SelectedIndex = 1;
+				h.Click("buttonLoad");
+				Assert.Contains("ERROR Cannot load", h.Get<TextBox>("textBoxErrors").Text);
 			}
 		}
 
@@ -64,6 +68,7 @@ namespace UCCA.Tests
 		{
 			using (FormHost h = new FormHost().Start().Loaded())
 			{
+				h.Type("textBoxAddin", "/tmp/R&D/addinXml.dll");
 				h.Form.Close();
 				h.Start();
 				ComboBox addins = h.Get<ComboBox>("comboBoxAddins");
