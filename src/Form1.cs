@@ -403,16 +403,16 @@ namespace UCCA
 				Text = "UC Contacts Addins - " + idPlugin.GetType().AssemblyQualifiedName;
 
 				cfg = new UCClient.dbPacket(XmlHelper.StringToElement(textBoxConfig.Text));
-				UCClient.dbPacket logs = (UCClient.dbPacket)idPlugin.GetProperty("ConfigurationControls");
+				UCClient.dbPacket configControls = (UCClient.dbPacket)idPlugin.GetProperty("ConfigurationControls");
 				int top = 0;
-				if (logs != null)
+				if (configControls != null)
 				{
 					// Each subpacket's Id names a property that returns a configuration Control.
 					// The controls are stacked top to bottom with a 12 pixel gap and filled from
 					// cfg through their SetValues method.
-					foreach (UCClient.dbPacket log in logs.SubPackets)
+					foreach (UCClient.dbPacket configControl in configControls.SubPackets)
 					{
-						Control c = (Control)idPlugin.GetProperty(log["Id", ""].ToString());
+						Control c = (Control)idPlugin.GetProperty(configControl["Id", ""].ToString());
 						if (c != null)
 						{
 							c.Top = top;
@@ -610,22 +610,22 @@ namespace UCCA
 						f = Path.Combine(f, "settings.xml");
 						if (File.Exists(f))
 						{
-							XmlDocument cfg = new XmlDocument();
-							cfg.XmlResolver = null;
-							cfg.Load(f);
+							XmlDocument settings = new XmlDocument();
+							settings.XmlResolver = null;
+							settings.Load(f);
 							XmlNodeList crmConfigs = null;
 							if (i < 2)
-								crmConfigs = cfg.SelectNodes("/Machine/Devices/*[starts-with(local-name(),'CRM')]");
+								crmConfigs = settings.SelectNodes("/Machine/Devices/*[starts-with(local-name(),'CRM')]");
 							else
-								crmConfigs = cfg.SelectNodes("/User/Devices/*[starts-with(local-name(),'CRM')]");
+								crmConfigs = settings.SelectNodes("/User/Devices/*[starts-with(local-name(),'CRM')]");
 							if (crmConfigs != null)
 							{
 								foreach (XmlElement d in crmConfigs)
 								{
-									XmlNode shortname = d.SelectSingleNode("Name");
-									if (shortname != null)
+									XmlNode name = d.SelectSingleNode("Name");
+									if (name != null)
 									{
-										comboBoxClientConfig.Items.Add(shortname.InnerText + " (" + clientName + ")");
+										comboBoxClientConfig.Items.Add(name.InnerText + " (" + clientName + ")");
 										clientConfigs.Add(d.OuterXml);
 									}
 								}
@@ -890,8 +890,8 @@ namespace UCCA
 			{
 				XmlDocument doc = new XmlDocument();
 				doc.XmlResolver = null;
-				string cfg = clientConfigs[comboBoxClientConfig.SelectedIndex];
-				doc.LoadXml(cfg);
+				string deviceXml = clientConfigs[comboBoxClientConfig.SelectedIndex];
+				doc.LoadXml(deviceXml);
 				// Matching uses ShortName against the type's full name, while the list shows the
 				// Name element. clientConfigs and the combo items share indexes because Form1_Load
 				// adds them together.
@@ -909,7 +909,7 @@ namespace UCCA
 							// This runs after buttonInit_Click, which may already have copied a
 							// saved config into textBoxConfig. The client's device element must
 							// overwrite it.
-							textBoxConfig.Text = cfg;
+							textBoxConfig.Text = deviceXml;
 							break;
 						}
 					}
