@@ -82,11 +82,10 @@ namespace UCCA
 			if (idPlugin == null)
 				return;
 
-			dbResult r = null;
 			logEvent("About to load at " + DateTime.Now.ToString("HH:mm:ss.fffffff"));
 			// Load runs before every search, so the timestamps logged around Search cover the
 			// search alone.
-			r = idPlugin.Load();
+			dbResult r = idPlugin.Load();
 			logEvent(r.Packet.OuterXml);
 			UCClient.dbPacket p = new UCClient.dbPacket("search", "");
 			p["Telephone"] = textBoxFindTel.Text;
@@ -437,8 +436,7 @@ namespace UCCA
 					frmC.RightToLeftLayout = false;
 				}
 
-				DialogResult dRes = frmC.ShowDialog();
-				if (dRes == DialogResult.OK)
+				if (frmC.ShowDialog() == DialogResult.OK)
 				{
 					cfg = frmC.GetConfig();
 
@@ -651,8 +649,7 @@ namespace UCCA
 				try
 				{
 					Assembly aPlugin = Assembly.LoadFile(filePath);
-					Type[] exportedTypes = null;
-					exportedTypes = aPlugin.GetExportedTypes();
+					Type[] exportedTypes = aPlugin.GetExportedTypes();
 
 					foreach (Type eType in exportedTypes)
 					{
@@ -931,11 +928,9 @@ namespace UCCA
 			if (idPlugin == null)
 				return;
 
-			dbResult r = null;
-			r = idPlugin.Load();
+			dbResult r = idPlugin.Load();
 			logEvent(r.Packet.OuterXml);
-			object o = idPlugin.GetType().GetMethod("findSQL").Invoke(idPlugin, new object[] { textBoxFindTel.Text, Convert.ToInt32(textBoxFindLimit.Text) });
-			r = o as dbResult;
+			r = idPlugin.GetType().GetMethod("findSQL").Invoke(idPlugin, new object[] { textBoxFindTel.Text, Convert.ToInt32(textBoxFindLimit.Text) }) as dbResult;
 			logEvent(r.Packet.OuterXml);
 			SetErrorList();
 		}
